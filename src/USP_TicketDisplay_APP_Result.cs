@@ -27,5 +27,6 @@ namespace Appdata
         /// </summary>
         public int? commentCount { get; set; }
         public string RoleName { get; set; }
+        public string Approver { get; set; }
     }
 }
