@@ -30,6 +30,19 @@ namespace Appdata.Tests
         }
 
         [Fact]
+        public void UserCentresAreTheLinkedCentresAndTheDefaultOne()
+        {
+            Assert.Equal(new[] { "South Centre", "East Centre", "North Centre" }, repo.GetALLUserCenters("u1").Select(c => c.CenterName));
+        }
+
+        [Fact]
+        public void NotificationsAreTheActiveOnesAfterTheLastIdGiven()
+        {
+            Assert.Equal(new[] { 1L, 3L }, repo.GetAllNotification(0).Select(n => n.NotificationId));
+            Assert.Equal(new[] { "Fees" }, repo.GetAllNotification(1).Select(n => n.NotificationTitle));
+        }
+
+        [Fact]
         public void MenusAreTheActiveMenusOfTheRolesActiveSetsInOrder()
         {
             Assert.Equal(new[] { "Receipts", "Deposits" }, repo.GetAppMenus("u1").Select(m => m.MenuName));

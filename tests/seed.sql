@@ -38,3 +38,5 @@ INSERT INTO SearchOption VALUES (1, 'usid', 'student', 1), (2, 'mobile', 'studen
 INSERT INTO AppUpdate VALUES (1, 'Billing', '/apps/billing-1.0.zip', '1.0', '2026-01-05 00:00:00'),
   (2, 'Billing', '/apps/billing-1.1.zip', '1.1', '2026-06-05 00:00:00');
 INSERT INTO ReportTemplate (TemplateId, TemplateName, Message) VALUES (1, 'Fee receipt', '<p>Your receipt is attached.</p>');
+INSERT INTO EvtelioBillingAppNotification VALUES (1, 'Welcome', 'Hello', '2026-12-01 09:00:00', 1),
+  (2, 'Withdrawn', 'Old', '2026-12-02 09:00:00', 0), (3, 'Fees', 'Due soon', '2026-12-03 09:00:00', 1);

@@ -633,7 +633,7 @@ namespace Appdata.Model
         public List<NotificationViewModel> GetAllNotification(int LastNotificationId)
         {
 
-           if (LastNotificationId == 0)
+           if (LastNotificationId != 0)
                 return GetAllNotificationsAfterNotificationId(LastNotificationId);
            
 
@@ -735,7 +735,7 @@ namespace Appdata.Model
         public List<UserCentersViewModel> GetALLUserCenters(string UserId)
         {
             List<UserCentersViewModel> lstC = new List<UserCentersViewModel>();
-            var sp = _entity.tbl_UserDetails.Where(x => x.UserName == UserId);
+            var sp = _entity.tbl_UserDetails.Where(x => x.UserID == UserId);
             var dt = _entity.tbl_CenterDetails.Where(x => x.CenterID == sp.FirstOrDefault().CenterID).Select(dt1 => new UserCentersViewModel
                 {
                     CenterId = dt1.CenterID,
@@ -834,7 +834,7 @@ namespace Appdata.Model
                 else if (SearchType.ToLower() == "pmrno")
                 {
                     var res =_entity.ProvisionalDetails.Where(x => x.PMRNo == vObj.SearchText);
-                   var r= res.Select(dt => new StudentDetail{
+                   var r= res.AsEnumerable().Select(dt => new StudentDetail{
                            StudentName = dt.Name,
                            USID = dt.USID,
                            psEmpId = dt.PSID,
@@ -917,16 +917,16 @@ namespace Appdata.Model
         public List<DepositViewModel> GetAllProvisional(string UserID, string Type, DateTime FromDate, DateTime ToDate)
         {
             List<DepositViewModel> lst = new List<DepositViewModel>();
-            var q = _entity.ProvisionalDetails.Where(x => x.CreatedBy == UserID && x.CreatedDate > FromDate && x.CreatedDate < ToDate);
-
             DateTime toDtPlus1 = ToDate.AddDays(1.0);
+            var q = _entity.ProvisionalDetails.Where(x => x.CreatedBy == UserID && x.CreatedDate > FromDate && x.CreatedDate < toDtPlus1);
+
             if (Type.ToLower().Equals("deposited"))
             {
-                q = q.Where(x => x.DepositedDate == null);
+                q = q.Where(x => x.DepositedDate != null);
             }
             else if (Type.ToLower().Equals("inhand"))
             {
-                q = q.Where(x => x.DepositedDate != null);
+                q = q.Where(x => x.DepositedDate == null);
             }
 
             var r= q.Select(dt => new DepositViewModel
@@ -966,8 +966,9 @@ namespace Appdata.Model
 
         public string UploadFile(string ID, string UserID, string FileName, Stream file)
         {
-            string result = "error";
-            return result;
+            MemoryStream content = new MemoryStream();
+            file.CopyTo(content);
+            return UploadDepositedAttachment(ID, UserID, Convert.ToBase64String(content.ToArray()));
         }
 
 
