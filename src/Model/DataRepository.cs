@@ -141,10 +141,11 @@ namespace Appdata.Model
             try
             {
                
-               MainUrl = "http://203.0.113.10/sendsms/push_sms.php?";
-                UID = "<SMS_USER>";
-                PWD = "<SMS_PASSWORD>";
-                SenderID = "lorrinex";
+                SMSSetup smsSetup = GetSMSSettings();
+                MainUrl = smsSetup.Url;
+                UID = smsSetup.UserName;
+                PWD = smsSetup.Password;
+                SenderID = smsSetup.SenderId;
                 strPostData = "user=" + UID + "&pwd=" + PWD + "&from=" + SenderID + "&to=" + Mobile + "&msg=" + Message;
 
                 myReq = (HttpWebRequest)HttpWebRequest.Create(MainUrl + strPostData);
