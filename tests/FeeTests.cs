@@ -27,6 +27,7 @@ namespace Appdata.Tests
             var expected = new[] { "Medical Two Year", "Medical South" };
             Assert.Equal(expected, repo.GetCourseNameByStream(2, "Medical").Select(c => c.Text));
             Assert.Equal(expected, repo.GetCourseNamesByCourseName(2, "Medical").Select(c => c.Text));
+            Assert.Equal(new[] { "Medical South" }, repo.GetCourseNamesByCourseName(2, "South").Select(c => c.Text));
         }
 
         [Fact]
@@ -57,6 +58,10 @@ namespace Appdata.Tests
             Assert.NotEqual(first.PmrNo, second.PmrNo);
             Assert.Equal(("Medical", "u1", 12345678m, "R1"), (saved[0].Stream, saved[0].CreatedBy, saved[0].Amount, saved[0].RefReceiptNo));
             Assert.Equal(new System.DateTime(2026, 12, 1), saved[1].PayModeDate);
+
+            var unknown = repo.SaveProvisional("C01MED26", "Kabir", "9800000002", "Delhi", "Delhi", "", "", "Cash", "", "", "", 500m,
+                "PS404", "US404", "u1", "", false, "B1", "R3")[0];
+            Assert.Equal(("-", "-", "Five Hundred Only. "), (unknown.RegNo, unknown.Center, unknown.AmountInWord));
         }
     }
 }

@@ -37,23 +37,19 @@ namespace Appdata.Tests
         [Fact]
         public void SendEmailSendsTheTemplateOrTheDefaultText()
         {
-            var first = SendEmail("student@example.com", "office@example.com", repo.GetTemplate(1));
+            using var server = Configuration.Configure().WithAddress(IPAddress.Loopback).WithPort(25).Build();
+            Assert.True(repo.SendEmail("student@example.com", "office@example.com", repo.GetTemplate(1)));
+            Assert.True(repo.SendEmail("parent@example.com", null, null));
+            var mails = server.ReceivedEmail.ToDictionary(m => m.ToAddresses.Single().Address);
+            var first = mails["student@example.com"];
             Assert.Equal("billing@example.com", first.FromAddress.Address);
             Assert.Equal(("student@example.com", "office@example.com"), (first.ToAddresses.Single().Address, first.BccAddresses.Single().Address));
             Assert.Equal(("Fee receipt", "<p>Your receipt is attached.</p>"), (first.Subject, first.MessageParts[0].BodyData));
 
-            var second = SendEmail("parent@example.com", null, null);
-            Assert.Equal(("parent@example.com", 0), (second.ToAddresses.Single().Address, second.BccAddresses.Length));
+            var second = mails["parent@example.com"];
+            Assert.Empty(second.BccAddresses);
             Assert.StartsWith("Fee Reciept", second.Subject);
             Assert.EndsWith("For More Details", second.MessageParts[0].BodyData);
-        }
-
-        // SendEmail leaves its connection open, and the test server takes one connection at a time: one server a mail.
-        SmtpMessage SendEmail(string email, string bcc, ReportTemplate template)
-        {
-            using var server = Configuration.Configure().WithAddress(IPAddress.Loopback).WithPort(25).Build();
-            Assert.True(repo.SendEmail(email, bcc, template));
-            return Assert.Single(server.ReceivedEmail);
         }
 
         [Fact]

@@ -44,7 +44,7 @@ namespace Appdata.Model
             string pwd = mailSetting.Password;
             string host = mailSetting.Host;
 
-            MailMessage mail = new MailMessage();
+            using MailMessage mail = new MailMessage();
             mail.From = new MailAddress(uname, "no-reply-aakashinstitute");
             mail.To.Add(Email);
             if (!string.IsNullOrEmpty(ExctEmailBcc))
@@ -53,7 +53,7 @@ namespace Appdata.Model
 
             mail.Body = obj !=null? obj.Message : "Please Contact Lorrinex Institute For More Details";
             mail.IsBodyHtml = true;
-            SmtpClient smtp = new SmtpClient(host);
+            using SmtpClient smtp = new SmtpClient(host);
             smtp.Credentials = new System.Net.NetworkCredential { UserName = uname, Password = pwd };
             smtp.Port = 25;
             smtp.EnableSsl = false;
@@ -219,8 +219,8 @@ namespace Appdata.Model
             if (!string.IsNullOrEmpty(USID.Trim()) || !string.IsNullOrEmpty(PSID.Trim()))
             {
                 studentDetail = _entity.StudentDetails.Where(x => (x.USID == USID) || (x.psEmpId == PSID)).FirstOrDefault();
-                RegNo = studentDetail.RegNo;
-                centerName = studentDetail.CenterName;
+                RegNo = studentDetail == null ? string.Empty : studentDetail.RegNo;
+                centerName = studentDetail == null ? string.Empty : studentDetail.CenterName;
             }
             else
             {
@@ -291,7 +291,7 @@ namespace Appdata.Model
         public List<ComboBoxViewModel> GetCourseNamesByCourseName(int StreamId, string CourseName)
         {
             List<ComboBoxViewModel> lst = new List<ComboBoxViewModel>();
-            var _val = _entity.tbl_CrsMaster.Where(x => x.Stream == StreamId && x.Aflag == 1).Take(10)
+            var _val = _entity.tbl_CrsMaster.Where(x => x.Stream == StreamId && x.Aflag == 1 && x.CourseName.Contains(CourseName)).Take(10)
             .Select(dt => new ComboBoxViewModel
             {
                 Value = dt.CrsCode,
@@ -564,7 +564,7 @@ namespace Appdata.Model
             }
             catch (Exception)
             {
-                return null;
+                throw;
             }
         }
 
