@@ -259,7 +259,7 @@ namespace Appdata.Model
 
         public IEnumerable<tbl_CrsMaster> GetCourseFeeDetail(string crsCode)
         {
-            var result = _entity.tbl_CrsMaster.Where(x => x.CrsCode == crsCode && (int)x.Aflag == 1);
+            var result = _entity.tbl_CrsMaster.Where(x => x.CrsCode == crsCode && x.Aflag == 1);
             return result;
         }
 
@@ -310,9 +310,9 @@ namespace Appdata.Model
             var result = crsMaster.Select(dt => new CrsMasterViewModel
             {
                 CrsCode = dt.CrsCode,
-                StreamID = (int)dt.Acct_Type,
+                StreamID = dt.Acct_Type,
                 CourseName= dt.CourseName,
-                TotCrsFee=new decimal(0),
+                TotCrsFee=0,
                 TotalInstNo= dt.TotNoInst
             }).ToList();
             lstCourses = result;
@@ -323,7 +323,7 @@ namespace Appdata.Model
         public List<DepositViewModel> GetProvisionalDetailsForDeposit(string UserID, DateTime FromDate, DateTime ToDate)
         {
             List<DepositViewModel> lst = new List<DepositViewModel>();
-            DateTime toDtPlus1 = ToDate.AddDays(1.0);
+            DateTime toDtPlus1 = ToDate.AddDays(1);
 
             var res = _entity.ProvisionalDetails.Where(x => x.CreatedBy == UserID && x.CreatedDate > FromDate && x.CreatedDate < toDtPlus1
                 && x.DepositedDate == null);
@@ -379,7 +379,7 @@ namespace Appdata.Model
 
                 objdto.Status = true;
                 objdto.Message = "Success";
-                objdto.TotalAmt = new decimal(0);
+                objdto.TotalAmt = 0;
                 objdto.CrsCode = crsCode;
 
                 if (res != null)
@@ -546,7 +546,7 @@ namespace Appdata.Model
             {
                 var stax = this.GetTaxeDetail().Where(x => x.IsCurrent == true);
                 var vat = this.GetVatCourseDetail(crsCode);
-                TaxPerInstallmentViewModel tax = new TaxPerInstallmentViewModel { StaxPer = new decimal(0), DvatPer = new decimal(0) };
+                TaxPerInstallmentViewModel tax = new TaxPerInstallmentViewModel { StaxPer = 0, DvatPer = 0 };
                 if (vat != null)
                 {
                     var v = vat.Where(y => y.InstNo == instNo).FirstOrDefault();
@@ -918,7 +918,7 @@ namespace Appdata.Model
         public List<DepositViewModel> GetAllProvisional(string UserID, string Type, DateTime FromDate, DateTime ToDate)
         {
             List<DepositViewModel> lst = new List<DepositViewModel>();
-            DateTime toDtPlus1 = ToDate.AddDays(1.0);
+            DateTime toDtPlus1 = ToDate.AddDays(1);
             var q = _entity.ProvisionalDetails.Where(x => x.CreatedBy == UserID && x.CreatedDate > FromDate && x.CreatedDate < toDtPlus1);
 
             if (Type.ToLower().Equals("deposited"))
@@ -1002,7 +1002,7 @@ namespace Appdata.Model
             fileloc = "DepNo_" + res.DepositeNo + "_" + dtNow.ToString("dd-MM-yyyy") + "_" + dtNow.Hour 
                 + "-" + dtNow.Minute + "-" + dtNow.Second+".jpg";
             res.AttachmentName = fileloc;
-            res.DepositSlipBase64 = sFileData.ToString();
+            res.DepositSlipBase64 = sFileData;
             _entity.SaveChanges();
         }
 
@@ -1013,7 +1013,7 @@ namespace Appdata.Model
         {
             int ID = Convert.ToInt32(id);
             var file = _entity.ProvisionalDetails.Where(x => x.ID == ID && x.CreatedBy == UserID && x.DepositSlipBase64 != null).FirstOrDefault();
-            return (file.DepositSlipBase64);
+            return file.DepositSlipBase64;
 
         }
 
