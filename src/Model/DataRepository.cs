@@ -30,9 +30,7 @@ namespace Appdata.Model
         }
         public string GetMessageTemplate(int TemplateId)
         {
-            var msg=_entity.ReportTemplates.Where(x=>x.TemplateId==TemplateId).FirstOrDefault().Message;
-
-            return msg;
+            return _entity.ReportTemplates.Where(x=>x.TemplateId==TemplateId).FirstOrDefault().Message;
         }
 
 
@@ -63,9 +61,7 @@ namespace Appdata.Model
 
         public void SendMessage(string mobile, string Message)
         {
-            string msgTxt = Message;
-            string MobNo = mobile;
-            SendAsyncSMS(msgTxt, MobNo);
+            SendAsyncSMS(Message, mobile);
         }
 
         public string ReplaceSpecialCharacters(string msg)
@@ -190,7 +186,6 @@ namespace Appdata.Model
             , string Email, string PayMode, string PayModeNo, string PayModeDate, string BankName, decimal Amount
             , string PSID, string USID, string CreatedBy, string Address, bool FOC,string RefBookNo, string RefReceiptNo)
         {
-            string Result = string.Empty;
             List<FeeReceiptVm> lst = new List<FeeReceiptVm>();
             FeeReceiptVm feeReceiptVm = new FeeReceiptVm();
 
@@ -277,37 +272,29 @@ namespace Appdata.Model
 
         public List<ComboBoxViewModel> GetCourseNameByStream(int StreamId, string StreamName)
         {
-            List<ComboBoxViewModel> lstCombo = new List<ComboBoxViewModel>();
-            var _val = _entity.tbl_CrsMaster.Where(x => x.Stream == StreamId && x.Aflag == 1).Take(10)
+            return _entity.tbl_CrsMaster.Where(x => x.Stream == StreamId && x.Aflag == 1).Take(10)
             .Select(dt => new ComboBoxViewModel
             {
                 Value = dt.CrsCode,
                 Text = dt.CourseName.Substring(14)
             }).ToList();
-            lstCombo = _val;
-            return lstCombo;
         }
 
         public List<ComboBoxViewModel> GetCourseNamesByCourseName(int StreamId, string CourseName)
         {
-            List<ComboBoxViewModel> lst = new List<ComboBoxViewModel>();
-            var _val = _entity.tbl_CrsMaster.Where(x => x.Stream == StreamId && x.Aflag == 1 && x.CourseName.Contains(CourseName)).Take(10)
+            return _entity.tbl_CrsMaster.Where(x => x.Stream == StreamId && x.Aflag == 1 && x.CourseName.Contains(CourseName)).Take(10)
             .Select(dt => new ComboBoxViewModel
             {
                 Value = dt.CrsCode,
                 Text = dt.CourseName.Substring(14)
             }).ToList();
-            lst = _val;
-            return lst;
         }
         public List<CrsMasterViewModel> GetAllActiveCourse(string UserID)
         {
-            List<CrsMasterViewModel> lstCourses = new List<CrsMasterViewModel>();
-
             var centerId = _entity.tbl_UserDetails.Where(x => x.UserID == UserID).FirstOrDefault().CenterID;
             var crsMaster=_entity.tbl_CrsMaster.Where(x => x.Aflag == 1 && x.CrsCode.StartsWith(centerId));
 
-            var result = crsMaster.Select(dt => new CrsMasterViewModel
+            return crsMaster.Select(dt => new CrsMasterViewModel
             {
                 CrsCode = dt.CrsCode,
                 StreamID = dt.Acct_Type,
@@ -315,20 +302,16 @@ namespace Appdata.Model
                 TotCrsFee=0,
                 TotalInstNo= dt.TotNoInst
             }).ToList();
-            lstCourses = result;
-
-            return lstCourses;
         }
     
         public List<DepositViewModel> GetProvisionalDetailsForDeposit(string UserID, DateTime FromDate, DateTime ToDate)
         {
-            List<DepositViewModel> lst = new List<DepositViewModel>();
             DateTime toDtPlus1 = ToDate.AddDays(1);
 
             var res = _entity.ProvisionalDetails.Where(x => x.CreatedBy == UserID && x.CreatedDate > FromDate && x.CreatedDate < toDtPlus1
                 && x.DepositedDate == null);
             
-            var r = res.Select(dt => new DepositViewModel
+            return res.Select(dt => new DepositViewModel
             {
                 ID = dt.ID,
                 Amount = dt.Amount,
@@ -336,36 +319,24 @@ namespace Appdata.Model
                 Name = dt.Name,
                 Mobile = dt.MobileNo,
                 PMRNo = dt.PMRNo
-            }).ToList().OrderByDescending(x=>x.CreatedDate);
-
-            lst = r.ToList<DepositViewModel>();
-
-            return lst;
+            }).ToList().OrderByDescending(x=>x.CreatedDate).ToList();
         }
 
         public List<StreamViewModel> GetAllStreams()
         {
-            List<StreamViewModel> lstStream = new List<StreamViewModel>();
-            var res = _entity.CourseAcctTypes.Select(s => new StreamViewModel
+            return _entity.CourseAcctTypes.Select(s => new StreamViewModel
             {
                 ID =s.CrsAcctTypeId,
                 Stream=s.CourseAcctTypeName
             }).ToList();
-            lstStream = res;
-
-            return lstStream;
         }
         public List<PayModeTypesViewModel> GetAllPayModeTypes()
         {
-            List<PayModeTypesViewModel> lst = new List<PayModeTypesViewModel>();
-            var res = _entity.tbl_PayModeTypes.Select(s => new PayModeTypesViewModel
+            return _entity.tbl_PayModeTypes.Select(s => new PayModeTypesViewModel
             {
                 PayModeId = s.PayModeId,
                 PayModeType = s.PayModeType
             }).ToList();
-            lst = res;
-
-            return lst;
         }
         public CrsFeeDetailsViewModel _GetCourseFeeDetails(string crsCode)
         {
@@ -640,8 +611,7 @@ namespace Appdata.Model
 
             var q = _entity.EvtelioBillingAppNotifications.Where(x => x.NotificationStatus == 1);
 
-            List<NotificationViewModel> data;
-            data = q.Select(dt => new NotificationViewModel
+            return q.Select(dt => new NotificationViewModel
                {
                    NotificationId = dt.NotificationId,
                    NotificationTitle = dt.NotificationTitle,
@@ -651,15 +621,12 @@ namespace Appdata.Model
                }
 
             ).ToList();
-
-            return data;
         }
         public List<NotificationViewModel> GetAllNotificationsAfterNotificationId(int LastNotificationId)
         {
             var q = _entity.EvtelioBillingAppNotifications.Where(x => x.NotificationStatus == 1 && x.NotificationId > LastNotificationId);
 
-            List<NotificationViewModel> data;
-            data = q.Select(dt => new NotificationViewModel
+            return q.Select(dt => new NotificationViewModel
             {
                 NotificationId = dt.NotificationId,
                 NotificationTitle = dt.NotificationTitle,
@@ -669,8 +636,6 @@ namespace Appdata.Model
             }
 
             ).ToList();
-
-            return data;
         }
         public List<USP_DisplayCircularDetails_APP_Result> GetCircular(int TicketId, string UserId,string fromDate, string toDate)
        {
@@ -703,12 +668,9 @@ namespace Appdata.Model
         public List<AppMenusViewModel> GetAppMenus(string UserId)
         {
 
-            var vObj = new
-            {      
-                User=_entity.tbl_UserDetails.Where(x => x.UserID == UserId).FirstOrDefault()
-            };
+            var user = _entity.tbl_UserDetails.Where(x => x.UserID == UserId).FirstOrDefault();
 
-            var q = _entity.MenusSetRoles.Where(x => x.RoleID == vObj.User.RoleID && x.IsActive == true)
+            var q = _entity.MenusSetRoles.Where(x => x.RoleID == user.RoleID && x.IsActive == true)
                 .Join(_entity.MenusSets.Where(x => x.MenuSetIsActive == true), msr => msr.MenuSetName, ms => ms.MenuSetName, (msr, ms) => new { msr, ms })
                 .Join(_entity.Menus.Where(x => x.MenuIsActive == true), t => t.ms.MenuId, m => m.MenuId, (t, m) => new AppMenusViewModel
                 {
@@ -735,7 +697,6 @@ namespace Appdata.Model
 
         public List<UserCentersViewModel> GetALLUserCenters(string UserId)
         {
-            List<UserCentersViewModel> lstC = new List<UserCentersViewModel>();
             var sp = _entity.tbl_UserDetails.Where(x => x.UserID == UserId);
             var dt = _entity.tbl_CenterDetails.Where(x => x.CenterID == sp.FirstOrDefault().CenterID).Select(dt1 => new UserCentersViewModel
                 {
@@ -751,8 +712,7 @@ namespace Appdata.Model
                     CenterName = c.CenterName
                 });
 
-            lstC = res.ToList().Concat(dt.ToList()).ToList();
-            return lstC;
+            return res.ToList().Concat(dt.ToList()).ToList();
 
 
         }
@@ -761,15 +721,9 @@ namespace Appdata.Model
 
         public List<TicketsList> GetTicketList(string appId, string fromDate, string toDate, int status, string centerId, string userId)
         {
-            var vObj = new
-            {
-                userId = userId
+           var rId= _entity.tbl_UserDetails.Where(x => x.UserID == userId).FirstOrDefault().RoleID;
 
-            };
-
-           var rId= _entity.tbl_UserDetails.Where(x => x.UserID == vObj.userId).FirstOrDefault().RoleID;
-
-            List<TicketsList> result = _entity.USP_TicketDisplay(appId, Convert.ToDateTime(fromDate), Convert.ToDateTime(toDate), status, centerId, userId,rId)
+            return _entity.USP_TicketDisplay(appId, Convert.ToDateTime(fromDate), Convert.ToDateTime(toDate), status, centerId, userId,rId)
                 .Select(t => new TicketsList
                     {
                         AppName = t.AppName, Approver = t.Approver, CenterId = t.CenterId, CenterName = t.CenterName,
@@ -777,8 +731,6 @@ namespace Appdata.Model
                         FileLocation = t.FileLocation, StatusId = t.StatusId, StatusValue = t.StatusValue, TicketId=t.TicketId,
                         Title = t.Title
                     }).ToList();
-
-            return result;
 
         }
 
@@ -797,11 +749,7 @@ namespace Appdata.Model
         public List<StudentSummary> GetStudentBySearch(string SearchText, string SearchType)
         {
             List<StudentSummary> lstStudents = new List<StudentSummary>();
-            var vObj = new
-            {
-                LrtStatus = new int[] { 0, 1, 3 },
-                SearchText = SearchText
-            };
+            var lrtStatus = new int[] { 0, 1, 3 };
 
             if (!string.IsNullOrEmpty(SearchType))
             {
@@ -809,32 +757,32 @@ namespace Appdata.Model
 
                 if (SearchType.ToLower() == "usid")
                 {
-                    result = _entity.StudentDetails.Where(x => x.USID == vObj.SearchText.Trim() &&
-                    vObj.LrtStatus.Contains(x.LRTStatus)).ToList();
+                    result = _entity.StudentDetails.Where(x => x.USID == SearchText.Trim() &&
+                    lrtStatus.Contains(x.LRTStatus)).ToList();
                 }
                 else if (SearchType.ToLower() == "psid")
                 {
-                    result = _entity.StudentDetails.Where(x => x.psEmpId == vObj.SearchText.Trim() &&
-                   vObj.LrtStatus.Contains(x.LRTStatus)).ToList();
+                    result = _entity.StudentDetails.Where(x => x.psEmpId == SearchText.Trim() &&
+                   lrtStatus.Contains(x.LRTStatus)).ToList();
                 }
                 else if (SearchType.ToLower() == "regno")
                 {
-                    result = _entity.StudentDetails.Where(x => x.RegNo == vObj.SearchText.Trim() &&
-                   vObj.LrtStatus.Contains(x.LRTStatus)).ToList();
+                    result = _entity.StudentDetails.Where(x => x.RegNo == SearchText.Trim() &&
+                   lrtStatus.Contains(x.LRTStatus)).ToList();
                 }
                 else if (SearchType.ToLower() == "mobile")
                 {
-                    result = _entity.StudentDetails.Where(x => x.MobileNo == vObj.SearchText.Trim() &&
-                   vObj.LrtStatus.Contains(x.LRTStatus)).ToList();
+                    result = _entity.StudentDetails.Where(x => x.MobileNo == SearchText.Trim() &&
+                   lrtStatus.Contains(x.LRTStatus)).ToList();
                 }
                 else if (SearchType.ToLower() == "email")
                 {
-                    result = _entity.StudentDetails.Where(x => x.Email == vObj.SearchText.Trim() &&
-                   vObj.LrtStatus.Contains(x.LRTStatus)).ToList();
+                    result = _entity.StudentDetails.Where(x => x.Email == SearchText.Trim() &&
+                   lrtStatus.Contains(x.LRTStatus)).ToList();
                 }
                 else if (SearchType.ToLower() == "pmrno")
                 {
-                    var res =_entity.ProvisionalDetails.Where(x => x.PMRNo == vObj.SearchText);
+                    var res =_entity.ProvisionalDetails.Where(x => x.PMRNo == SearchText);
                    var r= res.AsEnumerable().Select(dt => new StudentDetail{
                            StudentName = dt.Name,
                            USID = dt.USID,
@@ -871,7 +819,6 @@ namespace Appdata.Model
 
         public List<ComboBoxViewModel> GetSearchOption(string SoFor)
         {
-            List<ComboBoxViewModel> lstCombo = new List<ComboBoxViewModel>();
             var res=_entity.SearchOptions.Where(x => x.SoFor == SoFor)
                 .Select(dt => new ComboBoxViewModel
                 {
@@ -880,8 +827,7 @@ namespace Appdata.Model
                 }).OrderBy(x=>x.Text);
 
 
-            lstCombo = res.ToList<ComboBoxViewModel>();
-            return lstCombo;
+            return res.ToList<ComboBoxViewModel>();
         }
 
 
@@ -904,20 +850,17 @@ namespace Appdata.Model
 
         public List<AppUpdatesVm> GetAppUpdates()
         {
-            List<AppUpdatesVm> lst = new List<AppUpdatesVm>();
             var _val = _entity.AppUpdates.OrderByDescending(x => x.ID).Take(1).ToList();
-            lst = _val.Select(ap => new AppUpdatesVm
+            return _val.Select(ap => new AppUpdatesVm
             {
                 AppName = ap.AppName==null?"":ap.AppName,
                 AppPath = ap.AppPath == null ? "" : ap.AppPath,
                 AppDate = ap.AppDate == null ? "" : ap.AppDate.ToString(),
                 AppVersion = ap.AppVersion == null ? "" : ap.AppVersion
             }).ToList();
-            return lst.ToList();
         }
         public List<DepositViewModel> GetAllProvisional(string UserID, string Type, DateTime FromDate, DateTime ToDate)
         {
-            List<DepositViewModel> lst = new List<DepositViewModel>();
             DateTime toDtPlus1 = ToDate.AddDays(1);
             var q = _entity.ProvisionalDetails.Where(x => x.CreatedBy == UserID && x.CreatedDate > FromDate && x.CreatedDate < toDtPlus1);
 
@@ -930,7 +873,7 @@ namespace Appdata.Model
                 q = q.Where(x => x.DepositedDate == null);
             }
 
-            var r= q.Select(dt => new DepositViewModel
+            return q.Select(dt => new DepositViewModel
                     {
                         ID = dt.ID,
                         Amount = dt.Amount,
@@ -939,13 +882,7 @@ namespace Appdata.Model
                         Mobile = dt.MobileNo,
                         PMRNo = dt.PMRNo,
                         RegNo=""
-                    }).ToList().OrderByDescending(x=>x.CreatedDate);
-            lst = r.ToList<DepositViewModel>();
-
-
-          
-
-            return lst;
+                    }).ToList().OrderByDescending(x=>x.CreatedDate).ToList();
         }
 
         public List<DepositEvalViewModel> GetDepositeEval(string UserID, DateTime FromDate, DateTime ToDate)
