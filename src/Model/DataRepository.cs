@@ -168,10 +168,10 @@ namespace Appdata.Model
         public int Validate(string user, string password)
         {
             int result = 0;
-            tbl_UserDetails _obj = _entity.tbl_UserDetails.Where(x => x.UserID == user && x.Pwd == password).FirstOrDefault();
-            if (_obj != null)
+            tbl_UserDetails userDetail = _entity.tbl_UserDetails.Where(x => x.UserID == user && x.Pwd == password).FirstOrDefault();
+            if (userDetail != null)
             {
-                result = _obj.RoleID;
+                result = userDetail.RoleID;
                 return result;
             }
             else
@@ -239,8 +239,8 @@ namespace Appdata.Model
             feeReceiptVm.Date = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss");
             feeReceiptVm.Footer = "Thank You ";
 
-            var _uh =_entity.tbl_UserDetails.Where(x => x.UserID == CreatedBy).FirstOrDefault();
-            feeReceiptVm.CreatedByEmail = _uh.Email == null ? "" : _uh.Email;
+            var user =_entity.tbl_UserDetails.Where(x => x.UserID == CreatedBy).FirstOrDefault();
+            feeReceiptVm.CreatedByEmail = user.Email == null ? "" : user.Email;
 
             lst.Add(feeReceiptVm);
             return lst;
@@ -578,9 +578,9 @@ namespace Appdata.Model
         public SummaryOfTodayViewModel GetSummaryOfDay(string UserID)
         {
             SummaryOfTodayViewModel result = new SummaryOfTodayViewModel();
-            var _td = DateTime.Now.ToShortDateString();
-            var fromDate = Convert.ToDateTime(_td);
-            var toDate = Convert.ToDateTime(_td).AddDays(1);
+            var today = DateTime.Now.ToShortDateString();
+            var fromDate = Convert.ToDateTime(today);
+            var toDate = Convert.ToDateTime(today).AddDays(1);
 
             var q = _entity.ProvisionalDetails.Where(x => x.CreatedDate > fromDate && x.CreatedDate < toDate 
                 && x.CreatedBy == UserID);
@@ -697,11 +697,11 @@ namespace Appdata.Model
 
         public List<UserCentersViewModel> GetALLUserCenters(string UserId)
         {
-            var sp = _entity.tbl_UserDetails.Where(x => x.UserID == UserId);
-            var dt = _entity.tbl_CenterDetails.Where(x => x.CenterID == sp.FirstOrDefault().CenterID).Select(dt1 => new UserCentersViewModel
+            var user = _entity.tbl_UserDetails.Where(x => x.UserID == UserId);
+            var defaultCenter = _entity.tbl_CenterDetails.Where(x => x.CenterID == user.FirstOrDefault().CenterID).Select(dt => new UserCentersViewModel
                 {
-                    CenterId = dt1.CenterID,
-                    CenterName = dt1.CenterName
+                    CenterId = dt.CenterID,
+                    CenterName = dt.CenterName
                 });
 
 
@@ -712,7 +712,7 @@ namespace Appdata.Model
                     CenterName = c.CenterName
                 });
 
-            return res.ToList().Concat(dt.ToList()).ToList();
+            return res.ToList().Concat(defaultCenter.ToList()).ToList();
 
 
         }
